@@ -1,0 +1,215 @@
+using System;
+using System.Runtime.Serialization;
+using PELDEBEX.ServerCluster.Object;
+using PELDEBEX.Utils.Common;
+
+namespace PELDEBEX.ServerCluster.IM
+{
+	/// <summary>
+	/// Compared by value: equality covers the ObjectBase state plus all six fields below.
+	/// </summary>
+	[global::PELDEBEX.ServerCluster.Object.Item("IMAccount", true, new string[] {  })]
+	[Serializable]
+	[global::System.Runtime.Serialization.DataContract]
+	public class IMAccount : global::PELDEBEX.ServerCluster.Object.ObjectBase, IEquatable<global::PELDEBEX.ServerCluster.IM.IMAccount>
+	{
+		private global::PELDEBEX.ServerCluster.Object.EntityType entityType;
+
+		private Guid entityId;
+
+		private string skype;
+
+		private string facebook;
+
+		private string twitter;
+
+		private string linkedIn;
+
+		[global::PELDEBEX.ServerCluster.Object.Field("EntityType", Type = typeof(global::PELDEBEX.ServerCluster.Object.EntityType))]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public global::PELDEBEX.ServerCluster.Object.EntityType EntityType
+		{
+			get
+			{
+				return entityType;
+			}
+			set
+			{
+				entityType = value;
+			}
+		}
+
+		[global::PELDEBEX.ServerCluster.Object.Field("EntityId")]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public Guid EntityId
+		{
+			get
+			{
+				return entityId;
+			}
+			set
+			{
+				entityId = value;
+			}
+		}
+
+		[global::PELDEBEX.ServerCluster.Object.Field("Skype")]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public string Skype
+		{
+			get
+			{
+				return skype;
+			}
+			set
+			{
+				skype = value;
+			}
+		}
+
+		[global::PELDEBEX.ServerCluster.Object.Field("Facebook")]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public string Facebook
+		{
+			get
+			{
+				return facebook;
+			}
+			set
+			{
+				facebook = value;
+			}
+		}
+
+		[global::PELDEBEX.ServerCluster.Object.Field("Twitter")]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public string Twitter
+		{
+			get
+			{
+				return twitter;
+			}
+			set
+			{
+				twitter = value;
+			}
+		}
+
+		[global::PELDEBEX.ServerCluster.Object.Field("LinkedIn")]
+		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		public string LinkedIn
+		{
+			get
+			{
+				return linkedIn;
+			}
+			set
+			{
+				linkedIn = value;
+			}
+		}
+
+		public override int GetHashCode()
+		{
+			// Seeded from the base hash and folded in the same field order Equals compares. A new
+			// field must be added to both, or equal accounts could hash differently.
+			int num = base.GetHashCode();
+			num = EquatableUtils.GetObjectHashCode<EntityType>(EntityType, num);
+			num = EquatableUtils.GetObjectHashCode<Guid>(EntityId, num);
+			num = EquatableUtils.GetObjectHashCode<string>(Skype, num);
+			num = EquatableUtils.GetObjectHashCode<string>(Facebook, num);
+			num = EquatableUtils.GetObjectHashCode<string>(Twitter, num);
+			return EquatableUtils.GetObjectHashCode<string>(LinkedIn, num);
+		}
+
+		public bool Equals(global::PELDEBEX.ServerCluster.IM.IMAccount other)
+		{
+			// The base state is checked first, so the field comparisons run only when it matches.
+			if (!base.Equals((global::PELDEBEX.ServerCluster.Object.ObjectBase)other))
+			{
+				return false;
+			}
+			// Stops at the first differing field, in declaration order.
+			return EquatableUtils.EqualTo<EntityType>(EntityType, other.EntityType) && EquatableUtils.EqualTo<Guid>(EntityId, other.EntityId) && EquatableUtils.EqualTo<string>(Skype, other.Skype) && EquatableUtils.EqualTo<string>(Facebook, other.Facebook) && EquatableUtils.EqualTo<string>(Twitter, other.Twitter) && EquatableUtils.EqualTo<string>(LinkedIn, other.LinkedIn);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (obj == (object)this)
+			{
+				return true;
+			}
+			if (obj == null)
+			{
+				return false;
+			}
+			// Types must match exactly, so a subclass instance never equals an IMAccount, even
+			// with identical fields.
+			if (obj.GetType() != GetType())
+			{
+				return false;
+			}
+			global::PELDEBEX.ServerCluster.IM.IMAccount other = (global::PELDEBEX.ServerCluster.IM.IMAccount)obj;
+			return Equals(other);
+		}
+
+		public static bool operator ==(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		{
+			// The reference check comes first, so two nulls compare equal. A single null returns
+			// false without calling Equals.
+			if ((object)obj1 == (object)obj2)
+			{
+				return true;
+			}
+			if ((object)obj1 == null || (object)obj2 == null)
+			{
+				return false;
+			}
+			return obj1.Equals(obj2);
+		}
+
+		public static bool operator !=(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		{
+			// Defined as the negation of == so the two operators can never disagree.
+			return !(obj1 == obj2);
+		}
+
+		public static bool operator ==(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, object obj2)
+		{
+			// When obj2 is not an IMAccount, the GetType check in Equals(object) returns false.
+			if ((object)obj1 == obj2)
+			{
+				return true;
+			}
+			if ((object)obj1 == null || obj2 == null)
+			{
+				return false;
+			}
+			return obj1.Equals(obj2);
+		}
+
+		public static bool operator !=(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, object obj2)
+		{
+			return !(obj1 == obj2);
+		}
+
+		public static bool operator ==(object obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		{
+			if (obj1 == (object)obj2)
+			{
+				return true;
+			}
+			if (obj1 == null || (object)obj2 == null)
+			{
+				return false;
+			}
+			// Operands are swapped so that the IMAccount's own Equals(object) decides.
+			return obj2.Equals(obj1);
+		}
+
+		public static bool operator !=(object obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		{
+			return !(obj1 == obj2);
+		}
+	}
+}

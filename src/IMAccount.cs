@@ -8,12 +8,12 @@ namespace PELDEBEX.ServerCluster.IM
 	/// <summary>
 	/// Compared by value: equality covers the ObjectBase state plus all six fields below.
 	/// </summary>
-	[global::PELDEBEX.ServerCluster.Object.Item("IMAccount", true, new string[] {  })]
+	[Item("IMAccount", true, new string[] {  })]
 	[Serializable]
-	[global::System.Runtime.Serialization.DataContract]
-	public class IMAccount : global::PELDEBEX.ServerCluster.Object.ObjectBase, IEquatable<global::PELDEBEX.ServerCluster.IM.IMAccount>
+	[DataContract]
+	public class IMAccount : ObjectBase, IEquatable<IMAccount>
 	{
-		private global::PELDEBEX.ServerCluster.Object.EntityType entityType;
+		private EntityType entityType;
 
 		private Guid entityId;
 
@@ -25,9 +25,9 @@ namespace PELDEBEX.ServerCluster.IM
 
 		private string linkedIn;
 
-		[global::PELDEBEX.ServerCluster.Object.Field("EntityType", Type = typeof(global::PELDEBEX.ServerCluster.Object.EntityType))]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
-		public global::PELDEBEX.ServerCluster.Object.EntityType EntityType
+		[Field("EntityType", Type = typeof(EntityType))]
+		[DataMember(IsRequired = false)]
+		public EntityType EntityType
 		{
 			get
 			{
@@ -39,8 +39,8 @@ namespace PELDEBEX.ServerCluster.IM
 			}
 		}
 
-		[global::PELDEBEX.ServerCluster.Object.Field("EntityId")]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		[Field("EntityId")]
+		[DataMember(IsRequired = false)]
 		public Guid EntityId
 		{
 			get
@@ -53,8 +53,8 @@ namespace PELDEBEX.ServerCluster.IM
 			}
 		}
 
-		[global::PELDEBEX.ServerCluster.Object.Field("Skype")]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		[Field("Skype")]
+		[DataMember(IsRequired = false)]
 		public string Skype
 		{
 			get
@@ -67,8 +67,8 @@ namespace PELDEBEX.ServerCluster.IM
 			}
 		}
 
-		[global::PELDEBEX.ServerCluster.Object.Field("Facebook")]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		[Field("Facebook")]
+		[DataMember(IsRequired = false)]
 		public string Facebook
 		{
 			get
@@ -81,8 +81,8 @@ namespace PELDEBEX.ServerCluster.IM
 			}
 		}
 
-		[global::PELDEBEX.ServerCluster.Object.Field("Twitter")]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		[Field("Twitter")]
+		[DataMember(IsRequired = false)]
 		public string Twitter
 		{
 			get
@@ -95,8 +95,8 @@ namespace PELDEBEX.ServerCluster.IM
 			}
 		}
 
-		[global::PELDEBEX.ServerCluster.Object.Field("LinkedIn")]
-		[global::System.Runtime.Serialization.DataMember(IsRequired = false)]
+		[Field("LinkedIn")]
+		[DataMember(IsRequired = false)]
 		public string LinkedIn
 		{
 			get
@@ -122,10 +122,10 @@ namespace PELDEBEX.ServerCluster.IM
 			return EquatableUtils.GetObjectHashCode<string>(LinkedIn, num);
 		}
 
-		public bool Equals(global::PELDEBEX.ServerCluster.IM.IMAccount other)
+		public bool Equals(IMAccount other)
 		{
 			// The base state is checked first, so the field comparisons run only when it matches.
-			if (!base.Equals((global::PELDEBEX.ServerCluster.Object.ObjectBase)other))
+			if (!base.Equals((ObjectBase)other))
 			{
 				return false;
 			}
@@ -149,11 +149,11 @@ namespace PELDEBEX.ServerCluster.IM
 			{
 				return false;
 			}
-			global::PELDEBEX.ServerCluster.IM.IMAccount other = (global::PELDEBEX.ServerCluster.IM.IMAccount)obj;
+			IMAccount other = (IMAccount)obj;
 			return Equals(other);
 		}
 
-		public static bool operator ==(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		public static bool operator ==(IMAccount obj1, IMAccount obj2)
 		{
 			// The reference check comes first, so two nulls compare equal. A single null returns
 			// false without calling Equals.
@@ -168,13 +168,13 @@ namespace PELDEBEX.ServerCluster.IM
 			return obj1.Equals(obj2);
 		}
 
-		public static bool operator !=(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		public static bool operator !=(IMAccount obj1, IMAccount obj2)
 		{
 			// Defined as the negation of == so the two operators can never disagree.
 			return !(obj1 == obj2);
 		}
 
-		public static bool operator ==(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, object obj2)
+		public static bool operator ==(IMAccount obj1, object obj2)
 		{
 			// When obj2 is not an IMAccount, the GetType check in Equals(object) returns false.
 			if ((object)obj1 == obj2)
@@ -188,12 +188,12 @@ namespace PELDEBEX.ServerCluster.IM
 			return obj1.Equals(obj2);
 		}
 
-		public static bool operator !=(global::PELDEBEX.ServerCluster.IM.IMAccount obj1, object obj2)
+		public static bool operator !=(IMAccount obj1, object obj2)
 		{
 			return !(obj1 == obj2);
 		}
 
-		public static bool operator ==(object obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		public static bool operator ==(object obj1, IMAccount obj2)
 		{
 			if (obj1 == (object)obj2)
 			{
@@ -207,7 +207,7 @@ namespace PELDEBEX.ServerCluster.IM
 			return obj2.Equals(obj1);
 		}
 
-		public static bool operator !=(object obj1, global::PELDEBEX.ServerCluster.IM.IMAccount obj2)
+		public static bool operator !=(object obj1, IMAccount obj2)
 		{
 			return !(obj1 == obj2);
 		}

@@ -113,13 +113,13 @@ namespace PELDEBEX.ServerCluster.IM
 		{
 			// Seeded from the base hash and folded in the same field order Equals compares. A new
 			// field must be added to both, or equal accounts could hash differently.
-			int num = base.GetHashCode();
-			num = EquatableUtils.GetObjectHashCode<EntityType>(EntityType, num);
-			num = EquatableUtils.GetObjectHashCode<Guid>(EntityId, num);
-			num = EquatableUtils.GetObjectHashCode<string>(Skype, num);
-			num = EquatableUtils.GetObjectHashCode<string>(Facebook, num);
-			num = EquatableUtils.GetObjectHashCode<string>(Twitter, num);
-			return EquatableUtils.GetObjectHashCode<string>(LinkedIn, num);
+			int hash = base.GetHashCode();
+			hash = EquatableUtils.GetObjectHashCode<EntityType>(EntityType, hash);
+			hash = EquatableUtils.GetObjectHashCode<Guid>(EntityId, hash);
+			hash = EquatableUtils.GetObjectHashCode<string>(Skype, hash);
+			hash = EquatableUtils.GetObjectHashCode<string>(Facebook, hash);
+			hash = EquatableUtils.GetObjectHashCode<string>(Twitter, hash);
+			return EquatableUtils.GetObjectHashCode<string>(LinkedIn, hash);
 		}
 
 		public bool Equals(IMAccount other)

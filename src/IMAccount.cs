@@ -125,7 +125,7 @@ namespace PELDEBEX.ServerCluster.IM
 		public bool Equals(IMAccount other)
 		{
 			// The base state is checked first, so the field comparisons run only when it matches.
-			if (!base.Equals((ObjectBase)other))
+			if (!base.Equals(other))
 			{
 				return false;
 			}
@@ -149,8 +149,7 @@ namespace PELDEBEX.ServerCluster.IM
 			{
 				return false;
 			}
-			IMAccount other = (IMAccount)obj;
-			return Equals(other);
+			return Equals((IMAccount)obj);
 		}
 
 		public static bool operator ==(IMAccount obj1, IMAccount obj2)

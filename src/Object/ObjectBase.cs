@@ -27,7 +27,7 @@ namespace PELDEBEX.ServerCluster.Object
 
 		public bool Equals(ObjectBase other)
 		{
-			if ((object)other == null)
+			if (other == null)
 			{
 				return false;
 			}
